@@ -1,0 +1,83 @@
+using System.Data;
+using System.Web.Script.Serialization;
+using System.Data.SqlClient;
+using SysBaseLibs;
+
+namespace SysDataLibs.TableClass
+{
+    public class ChartType_info : ITableInfo
+    {
+        private string _ChartTypeID = "";
+        private string _Description = "";
+        public const string cChartTypeID = "ChartTypeID";
+        public const string cDescription = "Description";
+
+        public ChartType_info()
+        {
+        }
+
+        public ChartType_info(DataRow poRow)
+        {
+            CreateTableInfo(poRow);
+        }
+
+        public void CreateTableInfo(DataRow poRow)
+        {
+            _ChartTypeID = UtilStr.StrFromObj(poRow["ChartTypeID"]);
+            _Description = UtilStr.StrFromObj(poRow["Description"]);
+        }
+
+        public string ChartTypeID
+        {
+            get { return _ChartTypeID; }
+            set { _ChartTypeID = value; }
+        }
+
+        public string Description
+        {
+            get { return _Description; }
+            set { _Description = value; }
+        }
+
+        [ScriptIgnore]
+        public rsXmlNode DataXMLNode
+        {
+            get
+            {
+                rsXmlNode xRecord = new rsXmlNode("ChartTypeRecord", "");
+                rsXmlNode xNode = null;
+                xNode = new rsXmlNode(cChartTypeID, ChartTypeID);
+                xRecord.AddChild(xNode);
+                xNode = new rsXmlNode(cDescription, Description);
+                xRecord.AddChild(xNode);
+                return xRecord;
+            }
+        }
+
+        public string InsertSql()
+        {
+            string lcSql = " insert into ChartType " +
+                           " (ChartTypeID,Description) " +
+                           " values (" + _ChartTypeID + ",'" + SqlText(_Description) + "') ";
+            return lcSql;
+        }
+
+        public string UpdateSql()
+        {
+            string lcSql = " update ChartType " +
+                           " set ChartTypeID=" + _ChartTypeID + ",Description='" + SqlText(_Description) + "'" +
+                           " where " + "  ";
+            return lcSql;
+        }
+
+        public string DeleteSql()
+        {
+            return "Delete ChartType where ";
+        }
+
+        private static string SqlText(string pcValue)
+        {
+            return pcValue == null ? "" : pcValue.Replace("'", "''");
+        }
+    }
+}
