@@ -3,7 +3,6 @@ using System.Data;
 using System.Web.Security; 
 using System.Web.Script.Serialization; 
 using SysBaseLibs;
-using SysDataLibs.SqlSession.Su;
 
 
 namespace SysDataLibs.TableClass
