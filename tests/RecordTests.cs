@@ -28,6 +28,49 @@ public class RecordTests
         Assert.True(laFailures.Count == 0, string.Join("\n", laFailures));
     }
 
+    [Fact]
+    public void KeyConstructorLoadsOnlyWhenExactlyOneRowMatches()
+    {
+        DBConnSql loConn = TestDb.Fresh();
+        GroupHasMarket_info loLink = new GroupHasMarket_info();
+        loLink.GroupID = "G1";
+        loLink.MarketID = "M1";
+        Assert.True(loConn.ExecuteSql(loLink.InsertSql()));
+        Assert.Equal("G1", new GroupHasMarket_info("G1", "M1", loConn).GroupID);
+        Assert.Equal("", new GroupHasMarket_info(" ", "M1", loConn).GroupID);
+        Assert.Equal("", new GroupHasMarket_info("G1", "M2", loConn).GroupID);
+        Assert.True(loConn.ExecuteSql(loLink.InsertSql()));
+        Assert.Equal("", new GroupHasMarket_info("G1", "M1", loConn).GroupID);
+        loConn.Close();
+    }
+
+    [Fact]
+    public void NumberHelpersWriteNumbersBareAndOtherTextAsTheirClassSays()
+    {
+        MajorGoodsLog_info loLog = new MajorGoodsLog_info { ID = " 42 ", SellerID = "null", SupplierID = "x'y" };
+        Assert.EndsWith("ID=42", loLog.DeleteSql());
+        Assert.Contains(",SellerID=null,", loLog.UpdateSql());
+        Assert.Contains(",SupplierID='x''y',", loLog.UpdateSql());
+        Voiture_info loVoiture = new Voiture_info { VoitureID = "abc", IsLock = " 1.50 " };
+        Assert.Contains("IsLock=1.50,", loVoiture.UpdateSql());
+        Assert.EndsWith("VoitureID=NULL", loVoiture.DeleteSql().Trim());
+    }
+
+    [Fact]
+    public void RegistrationKeepsThePasswordEncryptedAndTakesTheGroupFromTheSystem()
+    {
+        DBConnSql loConn = TestDb.Fresh();
+        SysRegisters_info loReg = new SysRegisters_info { RegisterID = "R1", Password = "secret", SystemID = "Farmer" };
+        Assert.True(loConn.ExecuteSql(loReg.InsertSql()));
+        string lcStored = loConn.OpenQuery("select Password from SysRegisters").GetString("Password");
+        Assert.NotEqual("secret", lcStored);
+        Assert.Equal("secret", new SysRegisters_info("R1", loConn).Password);
+        Assert.Equal("FarmerG", loReg.GroupID);
+        loReg.SystemID = "Other";
+        Assert.Equal("ViewG", loReg.GroupID);
+        loConn.Close();
+    }
+
     private static void RunRecord(Type poType, DBConnSql poConn)
     {
         object loRecord = Activator.CreateInstance(poType);
