@@ -1,9 +1,10 @@
 // Replacement for the maker's SysBaseLibs.DBConnSql, which can't be had: the SQL Server
 // connection of the product, stood in for by SQLite through Mono.Data.Sqlite. The connection
-// string is the appSetting "ConnectionString" of the program's config. Only the SQL Server forms
-// that the given code writes are adapted: "Delete T where", "SELECT TOP n", getdate(), the
-// "if( Exists (...)) ... else ..." batch and batches whose statements are separated by line
-// breaks. Date columns are declared "COLLATE SQLDATE" and compare as dates, as on SQL Server.
+// string is the appSetting "ConnectionString" of the program's config, read at the first Open.
+// Only the SQL Server forms that the given code writes are adapted: "Delete T where",
+// "SELECT TOP n", getdate(), the "if( Exists (...)) ... else ..." batch and batches whose
+// statements are separated by line breaks. Date columns are declared "COLLATE SQLDATE" and
+// compare as dates, as on SQL Server.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -17,6 +18,7 @@ namespace SysBaseLibs
 {
     public class DBConnSql
     {
+        private static string _ConnectionString = null;
         private SqliteConnection _Conn = null;
         private SqliteTransaction _Tran = null;
 
@@ -36,7 +38,10 @@ namespace SysBaseLibs
             if (IsOpened) return true;
             try
             {
-                _Conn = new SqliteConnection(ConfigurationManager.AppSettings["ConnectionString"]);
+                // read once: System.Web, once it encodes a text outside a web request, answers
+                // the program's appSettings no more
+                if (_ConnectionString == null) _ConnectionString = ConfigurationManager.AppSettings["ConnectionString"];
+                _Conn = new SqliteConnection(_ConnectionString);
                 _Conn.Open();
                 return true;
             }
