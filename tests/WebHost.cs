@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -13,7 +14,7 @@ using SysDataLibs.TableClass;
 /// </summary>
 public class WebHost : MarshalByRefObject
 {
-    private System.Collections.Generic.Dictionary<string, string> _Cookies = new System.Collections.Generic.Dictionary<string, string>();
+    private Dictionary<string, string> _Cookies = new Dictionary<string, string>();
 
     public static WebHost Create()
     {
@@ -47,7 +48,7 @@ public class WebHost : MarshalByRefObject
         private string _Path;
         public int Status;
         public StringBuilder Headers = new StringBuilder();
-        public System.Collections.Generic.List<string> Cookies = new System.Collections.Generic.List<string>();
+        public List<string> Cookies = new List<string>();
         public ManualResetEvent Done = new ManualResetEvent(false);
 
         public Worker(string pcPage, string pcQuery, TextWriter poOutput, string pcCookie) : base(pcPage, pcQuery, poOutput)

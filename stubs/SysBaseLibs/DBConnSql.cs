@@ -266,10 +266,15 @@ namespace SysBaseLibs
         {
             public override int Compare(string param1, string param2)
             {
-                DateTime ldA, ldB;
-                if (DateTime.TryParse(param1, out ldA) && DateTime.TryParse(param2, out ldB)) return ldA.CompareTo(ldB);
-                return string.Compare(param1, param2, StringComparison.OrdinalIgnoreCase);
+                return CompareDatesOrText(param1, param2);
             }
+        }
+
+        internal static int CompareDatesOrText(string pcA, string pcB)
+        {
+            DateTime ldA, ldB;
+            if (DateTime.TryParse(pcA, out ldA) && DateTime.TryParse(pcB, out ldB)) return ldA.CompareTo(ldB);
+            return string.Compare(pcA, pcB, StringComparison.OrdinalIgnoreCase);
         }
     }
 }

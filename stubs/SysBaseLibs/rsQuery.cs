@@ -98,9 +98,7 @@ namespace SysBaseLibs
         public void SortBy(string pcColumn, bool pbAscending)
         {
             if (_Table == null) return;
-            List<DataRow> loRows = new List<DataRow>();
-            foreach (DataRow loRow in _Table.Rows) loRows.Add(loRow);
-            List<DataRow> loSorted = loRows.OrderBy(r => r, Comparer<DataRow>.Create((a, b) =>
+            List<DataRow> loSorted = _Table.Rows.Cast<DataRow>().OrderBy(r => r, Comparer<DataRow>.Create((a, b) =>
                 (pbAscending ? 1 : -1) * CompareValues(UtilStr.StrFromObj(a[pcColumn]), UtilStr.StrFromObj(b[pcColumn])))).ToList();
             DataTable loTable = _Table.Clone();
             foreach (DataRow loRow in loSorted) loTable.ImportRow(loRow);
@@ -109,13 +107,10 @@ namespace SysBaseLibs
 
         private static int CompareValues(string pcA, string pcB)
         {
-            DateTime ldA, ldB;
             double lnA, lnB;
             if (double.TryParse(pcA, NumberStyles.Any, CultureInfo.InvariantCulture, out lnA) && double.TryParse(pcB, NumberStyles.Any, CultureInfo.InvariantCulture, out lnB))
                 return lnA.CompareTo(lnB);
-            if (DateTime.TryParse(pcA, out ldA) && DateTime.TryParse(pcB, out ldB))
-                return ldA.CompareTo(ldB);
-            return string.Compare(pcA, pcB, StringComparison.OrdinalIgnoreCase);
+            return DBConnSql.CompareDatesOrText(pcA, pcB);
         }
 
         /// <summary>
