@@ -253,17 +253,16 @@ namespace SysDataLibs
                     break;
                 case CovType.Type4:
 
+                    // "&", "<" and ">" go first, so the "&nbsp;", "<br>" and the entities made
+                    // after them stay intact: "a <b" becomes "a&nbsp;&lt;b".
+                    pcStr = pcStr.Replace("&", "＆");
+                    pcStr = pcStr.Replace("<", "&lt;");
+                    pcStr = pcStr.Replace(">", "&gt;");
                     pcStr = pcStr.Replace("\r\n", "<br>");
                     pcStr = pcStr.Replace(" ", "&nbsp;");
                     pcStr = pcStr.Replace("'", "’");
                     pcStr = pcStr.Replace("\r", "<br>");
                     pcStr = pcStr.Replace("\n", "<br>");
-                    pcStr = pcStr.Replace("<", "&lt;");
-                    pcStr = pcStr.Replace(">", "&gt;");
-                    // This runs last, so the "&" in every "&nbsp;", "&lt;" and "&gt;" made above
-                    // becomes the full-width "＆". For example "a <b" becomes "a＆nbsp;＆lt;b", which
-                    // shows as literal text and not as entities.
-                    pcStr = pcStr.Replace("&", "＆");
 
                     break;
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
@@ -88,7 +89,7 @@ namespace SysDataLibs
             // being stored as a miss.
             if (!string.IsNullOrEmpty(lcRtn))
             {
-                CheckCach.CheckProjectCach.Add(pcCheckProjectId, lcRtn);
+                CheckCach.CheckProjectCach[pcCheckProjectId] = lcRtn;
             }
             return lcRtn;
         }
@@ -114,7 +115,7 @@ namespace SysDataLibs
             if (_dtSpeicalMapping != null)
             {
                 // Only the name is trimmed; the little kind id must match exactly as stored.
-                DataRow[] rows = _dtSpeicalMapping.Select("Name='" + pcSpecalName.Trim() + "' and LittleKindID='" + pcLittleKindId + "'");
+                DataRow[] rows = _dtSpeicalMapping.Select("Name='" + pcSpecalName.Trim().Replace("'", "''") + "' and LittleKindID='" + pcLittleKindId.Replace("'", "''") + "'");
                 // A missing pcMappingType column throws rather than returning empty.
                 if (rows != null && rows.Length > 0 && rows[0][pcMappingType] != null)
                 {
@@ -163,6 +164,6 @@ namespace SysDataLibs
         /// <summary>
         /// 存储检测项目的缓存
         /// </summary>
-        public static Dictionary<string, string> CheckProjectCach = new Dictionary<string, string>();
+        public static ConcurrentDictionary<string, string> CheckProjectCach = new ConcurrentDictionary<string, string>();
     }
 }

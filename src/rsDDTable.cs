@@ -308,7 +308,7 @@ namespace SysDataLibs
                 // Built once and cached. Because an empty string means not yet built, a table with
                 // no key column rescans on each read.
                 if (_PrimaryKey == "") {
-                    foreach (rsDDColumn loDDColumn in _ColumnList) {
+                    foreach (rsDDColumn loDDColumn in ColumnList) {
                         if (loDDColumn.IsPrimaryKey) _PrimaryKey += (_PrimaryKey == "" ? "" : ",") + loDDColumn.ColumnId;
                     }
                 }
@@ -321,7 +321,7 @@ namespace SysDataLibs
         public bool IsAutoGen {
             get {
                 bool lbAuto = false;
-                foreach (rsDDColumn poColumn in _ColumnList) {
+                foreach (rsDDColumn poColumn in ColumnList) {
                     if (poColumn.IsAuto) {
                         lbAuto = true;
                         break;
@@ -369,7 +369,7 @@ namespace SysDataLibs
             string lcValueStr = "";
             string lcSetValueStr = "";
             string lcSetCondi = "";
-            foreach (rsDDColumn poDDColumn in _ColumnList) {
+            foreach (rsDDColumn poDDColumn in ColumnList) {
                 if (!poDDColumn.IsPrimaryKey)
                     lcSetValueStr += (lcSetValueStr == "" ? "" : ",") + poDDColumn.ColumnId + "=@" + poDDColumn.ColumnId;
                 else

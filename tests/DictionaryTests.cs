@@ -43,6 +43,7 @@ public class DictionaryTests
         Assert.Equal("B,A,C,X", loTable.AllColumnsStr);
         Assert.Equal(new[] { 33, 67 }, rsDDTable.GetArrayByString("1,2", 122).Cast<int>());
         Assert.Empty(new rsDDTable("T1", new DBConnSql()).ColumnList);
+        Assert.Equal("", new rsDDTable("T1", new DBConnSql()).PrimaryKeys);
         loConn.Close();
     }
 

@@ -63,8 +63,8 @@ public class WebTests
         Assert.Equal("a&lt;b&gt;&nbsp;&amp;&nbsp;’c’<br>d", WebLibs.CvStrByType(ref lcText, CovType.Type2));
         lcText = "a<BR>b<br>c";
         Assert.Equal("a\r\nb\r\nc", WebLibs.CvStrByType(ref lcText, CovType.Type3));
-        lcText = "a <b>\r\n'c'";
-        Assert.Equal("a＆nbsp;＆lt;b＆gt;＆lt;br＆gt;’c’", WebLibs.CvStrByType(ref lcText, CovType.Type4));
+        lcText = "a <b>&\r\n'c'";
+        Assert.Equal("a&nbsp;&lt;b&gt;＆<br>’c’", WebLibs.CvStrByType(ref lcText, CovType.Type4));
         lcText = " it's ";
         Assert.Equal("it''s", WebLibs.CvStrByType(ref lcText, (CovType)9));
         Assert.Equal("it''s", lcText);
