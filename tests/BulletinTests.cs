@@ -18,7 +18,7 @@ public class BulletinTests
         AppEnv.SysSetObj.Refresh();
         // type, audited, days ago, title
         object[][] laRows = {
-            new object[] { "1", "1", 3, "Open" }, new object[] { "1", "1", 1, "Read" }, new object[] { "1", "1", 45, "Older" },
+            new object[] { "1", "1", 3, "Open <b>now</b>" }, new object[] { "1", "1", 1, "Read" }, new object[] { "1", "1", 45, "Older" },
             new object[] { "1", "0", 2, "Unaudited" }, new object[] { "2", "1", 2, "Other type" }, new object[] { "1", "1", 120, "Expired" } };
         foreach (object[] laRow in laRows)
         {
@@ -83,6 +83,7 @@ public class BulletinTests
         Assert.Contains("ICON-WORD.GIF", loTable.Rows[0].Cells[4].InnerHtml);
         Assert.Equal("Text of Read", loTable.Rows[1].Cells[0].InnerHtml);
         Assert.Contains("ShowContextById(1)", loTable.Rows[2].Cells[1].InnerHtml);
+        Assert.Contains(">Open &lt;b&gt;now&lt;/b&gt;&nbsp;", loTable.Rows[2].Cells[1].InnerHtml);
         Assert.Equal("无", loTable.Rows[2].Cells[4].InnerHtml);
         Assert.Equal("3", loTable.Rows[3].Cells[0].InnerText);
         Assert.Equal("1", new Sys_AttachTables_info("2", "BulletinInfo", "U1", loConn).ActionTimes);

@@ -48,12 +48,56 @@ public class RecordTests
     public void NumberHelpersWriteNumbersBareAndOtherTextAsTheirClassSays()
     {
         MajorGoodsLog_info loLog = new MajorGoodsLog_info { ID = " 42 ", SellerID = "null", SupplierID = "x'y" };
-        Assert.EndsWith("ID=42", loLog.DeleteSql());
+        Assert.EndsWith("ID=' 42 '", loLog.DeleteSql());
         Assert.Contains(",SellerID=null,", loLog.UpdateSql());
         Assert.Contains(",SupplierID='x''y',", loLog.UpdateSql());
         Voiture_info loVoiture = new Voiture_info { VoitureID = "abc", IsLock = " 1.50 " };
         Assert.Contains("IsLock=1.50,", loVoiture.UpdateSql());
         Assert.EndsWith("VoitureID=NULL", loVoiture.DeleteSql().Trim());
+    }
+
+    [Fact]
+    public void BlankNumbersAndDatesAreStoredAsNullAndKeysFindOnlyTheirOwnRow()
+    {
+        DBConnSql loConn = TestDb.Fresh();
+        foreach (string lcSql in new[] { new SellerCreditExamine_info().InsertSql(), new SellerCredits_info().InsertSql(),
+            new viewGoodsRecall_info().InsertSql(), new viewGoodsRecallLog_info().InsertSql(), new ViewMajorGoods_info().InsertSql(),
+            new ViewMajorGoodsLog_info().InsertSql(), new vwMarketAndSellerWrnt_info().InsertSql(), new BulletinInfo_info().InsertSql(), new MajorGoodsLog_info { MajorGoodsTypeID = "1" }.InsertSql() })
+            Assert.True(loConn.ExecuteSql(lcSql), lcSql);
+        Assert.Equal(DBNull.Value, loConn.OpenDataTable("select Score01 from SellerCreditExamine").Rows[0][0]);
+        DataRow loBlank = loConn.OpenDataTable("select SellerID,StockTime from MajorGoodsLog").Rows[0];
+        Assert.Equal(new object[] { DBNull.Value, DBNull.Value }, loBlank.ItemArray);
+
+        // a text key that looks like a number
+        Assert.True(loConn.ExecuteSql("insert into MajorGoodsLog (ID,MajorGoodsTypeID) values ('007',1) \r\n insert into MajorGoodsLog (ID,MajorGoodsTypeID) values ('abc',1)"));
+        MajorGoodsLog_info loLog = new MajorGoodsLog_info { ID = "007", MajorGoodsTypeID = "2" };
+        Assert.True(loConn.ExecuteSql(loLog.UpdateSql()));
+        Assert.Equal("2", new MajorGoodsLog_info("007", loConn).MajorGoodsTypeID);
+        Assert.True(loConn.ExecuteSql(loLog.DeleteSql()));
+        Assert.Equal("", new MajorGoodsLog_info("007", loConn).ID);
+        Assert.Equal("1", new MajorGoodsLog_info("abc", loConn).MajorGoodsTypeID);
+
+        ChartType_info loPie = new ChartType_info { ChartTypeID = "1", Description = "Pie" };
+        Assert.True(loConn.ExecuteSql(loPie.InsertSql() + " \r\n " + new ChartType_info { ChartTypeID = "2", Description = "Bar" }.InsertSql()));
+        loPie.Description = "Round";
+        Assert.True(loConn.ExecuteSql(loPie.UpdateSql()));
+        Assert.Equal("Round,Bar", Column(loConn, "select Description from ChartType order by ChartTypeID"));
+        Assert.True(loConn.ExecuteSql(loPie.DeleteSql()));
+        Assert.Equal("Bar", Column(loConn, "select Description from ChartType"));
+
+        Assert.True(loConn.ExecuteSql(new SellerCredits_info { Remark = "B", SellerId = "5" }.InsertSql()));
+        SellerCredits_info loCredit = new SellerCredits_info(loConn.OpenDataTable("select * from SellerCredits where Remark='B'").Rows[0]);
+        loCredit.Remark = "C";
+        Assert.True(loConn.ExecuteSql(loCredit.UpdateSql()));
+        Assert.Equal(",C", Column(loConn, "select Remark from SellerCredits order by SellerCreditId"));
+        Assert.True(loConn.ExecuteSql(loCredit.DeleteSql()));
+        Assert.Equal("", Column(loConn, "select Remark from SellerCredits"));
+        loConn.Close();
+    }
+
+    private static string Column(DBConnSql poConn, string pcSql)
+    {
+        return string.Join(",", poConn.OpenDataTable(pcSql).Rows.Cast<DataRow>().Select(r => UtilStr.StrFromObj(r[0])));
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Web.Script.Serialization;
 using System.Data.SqlClient;
 using SysBaseLibs;
@@ -73,7 +74,7 @@ namespace SysDataLibs.TableClass
         {
             string lcSql = " insert into AssessLevel " +
                            " (AssessLevelID,Name) " +
-                           " values (" + _AssessLevelID + ",'" + SqlText(_Name) + "') ";
+                           " values (" + SqlNum(_AssessLevelID) + ",'" + SqlText(_Name) + "') ";
             return lcSql;
         }
 
@@ -81,18 +82,30 @@ namespace SysDataLibs.TableClass
         {
             string lcSql = " update AssessLevel " +
                            " set Name='" + SqlText(_Name) + "'" +
-                           " where " + "  AssessLevelID=" + _AssessLevelID;
+                           " where " + "  AssessLevelID=" + SqlNum(_AssessLevelID);
             return lcSql;
         }
 
         public string DeleteSql()
         {
-            return "Delete AssessLevel where AssessLevelID=" + _AssessLevelID;
+            return "Delete AssessLevel where AssessLevelID=" + SqlNum(_AssessLevelID);
         }
 
         private static string SqlText(string pcValue)
         {
             return pcValue == null ? "" : pcValue.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A whole number is written bare, a blank value as null and any other text quoted.
+        /// </summary>
+        private static string SqlNum(string pcValue)
+        {
+            string lcValue = (pcValue ?? "").Trim();
+            long lnValue;
+            if (long.TryParse(lcValue, NumberStyles.Integer, CultureInfo.InvariantCulture, out lnValue))
+                return lnValue.ToString(CultureInfo.InvariantCulture);
+            return lcValue.Length == 0 ? "null" : "'" + SqlText(lcValue) + "'";
         }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Globalization;
+using System.Web;
 using System.Web.Script.Serialization;
 using System.Data.SqlClient;
 using SysBaseLibs;
@@ -138,26 +140,38 @@ namespace SysDataLibs.TableClass
         {
             string lcSql = " insert into BulletinInfo " +
                            " (AuditFlag,BulletinTypeID,content,MarketID,Title,UpdateTime,UserID) " +
-                           " values ('" + SqlText(_AuditFlag) + "'," + _BulletinTypeID + ",'" + SqlText(_content) + "','" + SqlText(_MarketID) + "','" + SqlText(_Title) + "','" + SqlText(_UpdateTime) + "','" + SqlText(_UserID) + "') ";
+                           " values ('" + SqlText(_AuditFlag) + "'," + SqlNum(_BulletinTypeID) + ",'" + SqlText(_content) + "','" + SqlText(_MarketID) + "','" + SqlText(_Title) + "','" + SqlText(_UpdateTime) + "','" + SqlText(_UserID) + "') ";
             return lcSql;
         }
 
         public string UpdateSql()
         {
             string lcSql = " update BulletinInfo " +
-                           " set AuditFlag='" + SqlText(_AuditFlag) + "',BulletinTypeID=" + _BulletinTypeID + ",content='" + SqlText(_content) + "',MarketID='" + SqlText(_MarketID) + "',Title='" + SqlText(_Title) + "',UpdateTime='" + SqlText(_UpdateTime) + "',UserID='" + SqlText(_UserID) + "'" +
-                           " where " + "  ID=" + _ID;
+                           " set AuditFlag='" + SqlText(_AuditFlag) + "',BulletinTypeID=" + SqlNum(_BulletinTypeID) + ",content='" + SqlText(_content) + "',MarketID='" + SqlText(_MarketID) + "',Title='" + SqlText(_Title) + "',UpdateTime='" + SqlText(_UpdateTime) + "',UserID='" + SqlText(_UserID) + "'" +
+                           " where " + "  ID=" + SqlNum(_ID);
             return lcSql;
         }
 
         public string DeleteSql()
         {
-            return "Delete BulletinInfo where ID=" + _ID;
+            return "Delete BulletinInfo where ID=" + SqlNum(_ID);
         }
 
         private static string SqlText(string pcValue)
         {
             return pcValue == null ? "" : pcValue.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A whole number is written bare, a blank value as null and any other text quoted.
+        /// </summary>
+        private static string SqlNum(string pcValue)
+        {
+            string lcValue = (pcValue ?? "").Trim();
+            long lnValue;
+            if (long.TryParse(lcValue, NumberStyles.Integer, CultureInfo.InvariantCulture, out lnValue))
+                return lnValue.ToString(CultureInfo.InvariantCulture);
+            return lcValue.Length == 0 ? "null" : "'" + SqlText(lcValue) + "'";
         }
 
         public static int hasNotRead(string pcType, UserSession poSession)
@@ -200,7 +214,7 @@ namespace SysDataLibs.TableClass
                         TD.InnerText = ((int)(i + 1)).ToString() ?? "";
                         TR.Cells.Add(TD);
                         TD = new HtmlTableCell();
-                        string lcTitle = loRs.GetString(cTitle);
+                        string lcTitle = HttpUtility.HtmlEncode(loRs.GetString(cTitle));
                         if (lcTitle.Length < 60)
                         {
                             lcTitle += UtilStr.Replicate("&nbsp;", 60 - lcTitle.Length);

@@ -1,4 +1,5 @@
 using System.Data;
+using System.Globalization;
 using System.Web.Script.Serialization;
 using System.Data.SqlClient;
 using SysBaseLibs;
@@ -58,26 +59,38 @@ namespace SysDataLibs.TableClass
         {
             string lcSql = " insert into ChartType " +
                            " (ChartTypeID,Description) " +
-                           " values (" + _ChartTypeID + ",'" + SqlText(_Description) + "') ";
+                           " values (" + SqlNum(_ChartTypeID) + ",'" + SqlText(_Description) + "') ";
             return lcSql;
         }
 
         public string UpdateSql()
         {
             string lcSql = " update ChartType " +
-                           " set ChartTypeID=" + _ChartTypeID + ",Description='" + SqlText(_Description) + "'" +
-                           " where " + "  ";
+                           " set ChartTypeID=" + SqlNum(_ChartTypeID) + ",Description='" + SqlText(_Description) + "'" +
+                           " where " + "  ChartTypeID=" + SqlNum(_ChartTypeID);
             return lcSql;
         }
 
         public string DeleteSql()
         {
-            return "Delete ChartType where ";
+            return "Delete ChartType where ChartTypeID=" + SqlNum(_ChartTypeID);
         }
 
         private static string SqlText(string pcValue)
         {
             return pcValue == null ? "" : pcValue.Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A whole number is written bare, a blank value as null and any other text quoted.
+        /// </summary>
+        private static string SqlNum(string pcValue)
+        {
+            string lcValue = (pcValue ?? "").Trim();
+            long lnValue;
+            if (long.TryParse(lcValue, NumberStyles.Integer, CultureInfo.InvariantCulture, out lnValue))
+                return lnValue.ToString(CultureInfo.InvariantCulture);
+            return lcValue.Length == 0 ? "null" : "'" + SqlText(lcValue) + "'";
         }
     }
 }

@@ -433,11 +433,11 @@ namespace SysDataLibs.TableClass
         public string InsertSql()
         {
             // ID is left out of the column list, so the database must supply it on insert. Numeric
-            // columns go through SqlNum and every other column is quoted by SqlStr; an empty
-            // StockTime or UpdateTime is therefore sent as the literal ''.
+            // columns go through SqlNum, the two dates through SqlDate and every other column is
+            // quoted by SqlStr; a blank number or date is sent as null.
             return " insert into MajorGoodsLog " + 
                 " (MajorGoodsTypeID,MarketID,QuarantineUnit,SellerID,StockTime,SupplierID,TotalCount,UnitID,UpdateTime,UserID,VarietyCategoryName,VarietyCategoryNo) " + 
-                " values (" + SqlNum(this._MajorGoodsTypeID) + ",'" + SqlStr(this._MarketID) + "','" + SqlStr(this._QuarantineUnit) + "'," + SqlNum(this._SellerID) + ",'" + SqlStr(this._StockTime) + "'," + SqlNum(this._SupplierID) + ",'" + SqlStr(this._TotalCount) + "','" + SqlStr(this._UnitID) + "','" + SqlStr(this._UpdateTime) + "','" + SqlStr(this._UserID) + "','" + SqlStr(this._VarietyCategoryName) + "','" + SqlStr(this._VarietyCategoryNo) + "') ";
+                " values (" + SqlNum(this._MajorGoodsTypeID) + ",'" + SqlStr(this._MarketID) + "','" + SqlStr(this._QuarantineUnit) + "'," + SqlNum(this._SellerID) + "," + SqlDate(this._StockTime) + "," + SqlNum(this._SupplierID) + ",'" + SqlStr(this._TotalCount) + "','" + SqlStr(this._UnitID) + "'," + SqlDate(this._UpdateTime) + ",'" + SqlStr(this._UserID) + "','" + SqlStr(this._VarietyCategoryName) + "','" + SqlStr(this._VarietyCategoryNo) + "') ";
         }
 
         /// <summary>
@@ -450,9 +450,17 @@ namespace SysDataLibs.TableClass
         }
 
         /// <summary>
-        /// Turns the text of a bigint column into a bare SQL number. For example, " 42 " becomes 42
-        /// and "NULL" becomes null. Any other text, including "", is sent quoted as '' or 'abc',
-        /// and the database then decides how to convert it.
+        /// A blank date is sent as null; any other text is quoted.
+        /// </summary>
+        private static string SqlDate(string pcValue)
+        {
+            return (pcValue ?? "").Trim().Length == 0 ? "null" : "'" + SqlStr(pcValue) + "'";
+        }
+
+        /// <summary>
+        /// Turns the text of a bigint column into a bare SQL number. For example, " 42 " becomes 42,
+        /// and "" or "NULL" becomes null. Any other text is sent quoted as 'abc', and the database
+        /// then decides how to convert it.
         /// </summary>
         private static string SqlNum(string pcValue)
         {
@@ -462,7 +470,7 @@ namespace SysDataLibs.TableClass
             // so "1,000" fails here and falls through to the quoted form.
             if (long.TryParse(lcValue, NumberStyles.Integer, CultureInfo.InvariantCulture, out lnValue))
                 return lnValue.ToString(CultureInfo.InvariantCulture);
-            if (string.Equals(lcValue, "null", StringComparison.OrdinalIgnoreCase))
+            if (lcValue.Length == 0 || string.Equals(lcValue, "null", StringComparison.OrdinalIgnoreCase))
                 return "null";
             return "'" + SqlStr(lcValue) + "'";
         }
@@ -476,8 +484,8 @@ namespace SysDataLibs.TableClass
             // Every column except ID is overwritten, so a blank property clears the stored value
             // instead of leaving it unchanged.
             return " update MajorGoodsLog " + 
-                " set MajorGoodsTypeID=" + SqlNum(this._MajorGoodsTypeID) + ",MarketID='" + SqlStr(this._MarketID) + "',QuarantineUnit='" + SqlStr(this._QuarantineUnit) + "',SellerID=" + SqlNum(this._SellerID) + ",StockTime='" + SqlStr(this._StockTime) + "',SupplierID=" + SqlNum(this._SupplierID) + ",TotalCount='" + SqlStr(this._TotalCount) + "',UnitID='" + SqlStr(this._UnitID) + "',UpdateTime='" + SqlStr(this._UpdateTime) + "',UserID='" + SqlStr(this._UserID) + "',VarietyCategoryName='" + SqlStr(this._VarietyCategoryName) + "',VarietyCategoryNo='" + SqlStr(this._VarietyCategoryNo) + "' " +
- " where " + " ID=" + SqlNum(this._ID);
+                " set MajorGoodsTypeID=" + SqlNum(this._MajorGoodsTypeID) + ",MarketID='" + SqlStr(this._MarketID) + "',QuarantineUnit='" + SqlStr(this._QuarantineUnit) + "',SellerID=" + SqlNum(this._SellerID) + ",StockTime=" + SqlDate(this._StockTime) + ",SupplierID=" + SqlNum(this._SupplierID) + ",TotalCount='" + SqlStr(this._TotalCount) + "',UnitID='" + SqlStr(this._UnitID) + "',UpdateTime=" + SqlDate(this._UpdateTime) + ",UserID='" + SqlStr(this._UserID) + "',VarietyCategoryName='" + SqlStr(this._VarietyCategoryName) + "',VarietyCategoryNo='" + SqlStr(this._VarietyCategoryNo) + "' " +
+ " where " + " ID='" + SqlStr(this._ID) + "'";
         }
 
         /// <summary>
@@ -486,9 +494,8 @@ namespace SysDataLibs.TableClass
         /// <returns>delete SQL 语句。</returns>
         public string DeleteSql()
         {
-            // The key is passed through SqlNum; a numeric ID is written bare, so a text key such
-            // as abc becomes ID='abc' while 7 becomes ID=7.
-            return "Delete MajorGoodsLog where " + "ID=" + SqlNum(this._ID);
+            // ID is nvarchar, so the key is always quoted: 007 becomes ID='007'.
+            return "Delete MajorGoodsLog where " + "ID='" + SqlStr(this._ID) + "'";
         }
         #endregion
     }

@@ -495,8 +495,8 @@ SqlNum(_Score14) + "," + SqlNum(_Score15) + "," + SqlNum(_SellerID) + ",'" + Sql
         }
 
         /// <summary>
-        /// Rewrites every column except ID and matches the row by ID. A blank ID leaves nothing
-        /// after "ID=", so the statement will not parse.
+        /// Rewrites every column except ID and matches the row by ID. A blank ID gives "ID=null",
+        /// which matches no row.
         /// </summary>
         public string UpdateSql()
         {
@@ -510,8 +510,8 @@ SqlNum(_Score14) + "," + SqlNum(_Score15) + "," + SqlNum(_SellerID) + ",'" + Sql
         }
 
         /// <summary>
-        /// Deletes by ID alone. A blank ID yields "where ID=" with no value, which fails at the
-        /// server rather than deleting every row.
+        /// Deletes by ID alone. A blank ID yields "where ID=null", which deletes no row rather
+        /// than every row.
         /// </summary>
         public string DeleteSql()
         {
@@ -528,13 +528,13 @@ SqlNum(_Score14) + "," + SqlNum(_Score15) + "," + SqlNum(_SellerID) + ",'" + Sql
         }
 
         /// <summary>
-        /// Turns a numeric field into SQL text: blank input comes back unchanged, a parsable number
-        /// is rewritten with a '.' decimal point, and anything else is quoted as a string.
+        /// Turns a numeric field into SQL text: blank input becomes null, a parsable number is
+        /// rewritten with a '.' decimal point, and anything else is quoted as a string.
         /// </summary>
         private static string SqlNum(string pcVal)
         {
             if (string.IsNullOrWhiteSpace(pcVal))
-                return pcVal ?? "";
+                return "null";
             decimal ldVal;
             // The invariant culture keeps "1.5" from being read as 15 on machines that use a comma
             // decimal separator; NumberStyles.Float also accepts exponents, so "1e3" becomes 1000.

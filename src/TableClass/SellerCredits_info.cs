@@ -154,23 +154,22 @@ namespace SysDataLibs.TableClass
         }
 
         /// <summary>
-        /// SellerCreditId is included in the set list, and the where clause is left empty after
-        /// "where".
+        /// SellerCreditId is included in the set list, and the row is matched by SellerCreditId.
         /// </summary>
         public string UpdateSql()
         {
             return
 " update SellerCredits " +
 " set CreditDate='" + SqlStr(_CreditDate) + "',MarketId='" + SqlStr(_MarketId) + "',Remark='" + SqlStr(_Remark) + "',ScoreNum='" + SqlStr(_ScoreNum) + "',SellerCreditId=" + SqlNum(_SellerCreditId) + ",SellerId=" + SqlNum(_SellerId) + ",UserID='" + SqlStr(_UserID) + "'  " +
-" where  ";
+" where  SellerCreditId=" + SqlNum(_SellerCreditId);
         }
 
         /// <summary>
-        /// The statement ends at "where" with no condition.
+        /// Deletes the row with this SellerCreditId.
         /// </summary>
         public string DeleteSql()
         {
-            return "Delete SellerCredits where ";
+            return "Delete SellerCredits where SellerCreditId=" + SqlNum(_SellerCreditId);
         }
 
         private static string SqlStr(string pcVal)
@@ -181,7 +180,7 @@ namespace SysDataLibs.TableClass
         private static string SqlNum(string pcVal)
         {
             if (string.IsNullOrWhiteSpace(pcVal))
-                return pcVal ?? "";
+                return "null";
             decimal ldVal;
             if (decimal.TryParse(pcVal, NumberStyles.Float, CultureInfo.InvariantCulture, out ldVal))
                 return ldVal.ToString(CultureInfo.InvariantCulture);

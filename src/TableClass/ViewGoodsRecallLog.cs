@@ -525,13 +525,15 @@ namespace SysDataLibs.TableClass
 		}
 		/// <summary>
 		/// A value that parses as an invariant-culture decimal goes out bare, for example 12.5 or
-		/// 1e3. Null and empty are returned unchanged. Anything else is quoted as text, for example
+		/// 1e3. Null and empty become null. Anything else is quoted as text, for example
 		/// 1,000 becomes '1,000', because NumberStyles.Float does not allow thousands separators.
 		/// </summary>
 		private static string SqlNumber(string psValue)
 		{
 			decimal ldValue;
-			if (string.IsNullOrEmpty(psValue) || decimal.TryParse(psValue, NumberStyles.Float, CultureInfo.InvariantCulture, out ldValue))
+			if (string.IsNullOrEmpty(psValue))
+				return "null";
+			if (decimal.TryParse(psValue, NumberStyles.Float, CultureInfo.InvariantCulture, out ldValue))
 				return psValue;
 			return "'" + SqlText(psValue) + "'";
 		}

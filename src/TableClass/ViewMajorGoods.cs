@@ -298,13 +298,15 @@ namespace SysDataLibs.TableClass
 			return psValue == null ? "" : psValue.Replace("'", "''");
 		}
 		/// <summary>
-		/// Bare output for invariant-culture decimals such as 7 or -0.5. Null or empty is returned
-		/// unchanged. Other text is quoted, so 1,000 becomes '1,000'.
+		/// Bare output for invariant-culture decimals such as 7 or -0.5. Null or empty becomes
+		/// null. Other text is quoted, so 1,000 becomes '1,000'.
 		/// </summary>
 		private static string SqlNumber(string psValue)
 		{
 			decimal ldValue;
-			if (string.IsNullOrEmpty(psValue) || decimal.TryParse(psValue, NumberStyles.Float, CultureInfo.InvariantCulture, out ldValue))
+			if (string.IsNullOrEmpty(psValue))
+				return "null";
+			if (decimal.TryParse(psValue, NumberStyles.Float, CultureInfo.InvariantCulture, out ldValue))
 				return psValue;
 			return "'" + SqlText(psValue) + "'";
 		}

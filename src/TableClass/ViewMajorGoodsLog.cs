@@ -256,13 +256,15 @@ namespace SysDataLibs.TableClass
 			return psValue == null ? "" : psValue.Replace("'", "''");
 		}
 		/// <summary>
-		/// Numeric-looking values such as 42 or 3.5 go out bare. Null or empty is returned
-		/// unchanged. Other text is quoted, so 1,000 becomes '1,000'.
+		/// Numeric-looking values such as 42 or 3.5 go out bare. Null or empty becomes
+		/// null. Other text is quoted, so 1,000 becomes '1,000'.
 		/// </summary>
 		private static string SqlNumber(string psValue)
 		{
 			decimal ldValue;
-			if (string.IsNullOrEmpty(psValue) || decimal.TryParse(psValue, NumberStyles.Float, CultureInfo.InvariantCulture, out ldValue))
+			if (string.IsNullOrEmpty(psValue))
+				return "null";
+			if (decimal.TryParse(psValue, NumberStyles.Float, CultureInfo.InvariantCulture, out ldValue))
 				return psValue;
 			return "'" + SqlText(psValue) + "'";
 		}

@@ -173,13 +173,15 @@ namespace SysDataLibs.TableClass {
         /// decimal under the invariant culture goes in as it stands: "12.5" and "1e3" stay bare.
         /// Anything else is escaped and quoted, so "abc" becomes 'abc'. NumberStyles.Float allows
         /// no thousands separators, so "1,000" or a comma decimal such as "1,5" is quoted. An empty
-        /// or null value is returned unchanged.
+        /// or null value becomes null.
         /// </summary>
         private static string SqlNumber(string value){
             decimal ldNumber;
             // The invariant culture keeps the bare or quoted choice the same whatever the thread
             // culture is, so "2.5" is treated as a number on every machine.
-            if (string.IsNullOrEmpty(value) || decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out ldNumber))
+            if (string.IsNullOrEmpty(value))
+                return "null";
+            if (decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out ldNumber))
                 return value;
             return "'" + SqlText(value) + "'";
         }

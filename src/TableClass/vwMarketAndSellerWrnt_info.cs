@@ -96,14 +96,14 @@ namespace SysDataLibs.TableClass
         }
 
         /// <summary>
-        /// Returns the text unchanged when it is empty or parses as an invariant-culture number
-        /// such as 1,234.5; anything else becomes NULL.
+        /// Returns the number when the text parses as an invariant-culture number, so 1,234.5 gives
+        /// 1234.5; anything else, empty text included, becomes NULL.
         /// </summary>
         private static string SqlNumber(string value)
         {
             decimal number;
-            if (string.IsNullOrEmpty(value) || decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
-                return value;
+            if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
+                return number.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return "NULL";
         }
 
