@@ -56,32 +56,32 @@ namespace SysDataLibs
         {
             get
             {
-                string as_curPageName = "";
+                string lcPageName = "";
 
                 string[] aPathAndQuery = System.Web.HttpContext.Current.Request.Url.PathAndQuery.Split('?');
 
                 if (aPathAndQuery != null && aPathAndQuery.Length > 0)
                 {
-                    string apXmlPath = aPathAndQuery[0];
+                    string lcPath = aPathAndQuery[0];
 
-                    string[] axPath = apXmlPath.Split('/');
+                    string[] aPathParts = lcPath.Split('/');
 
-                    if (axPath != null && axPath.Length > 0)
+                    if (aPathParts != null && aPathParts.Length > 0)
                     {
 
                         // If there is more than one segment the name is the last two joined by
                         // "_". For example "/Pub/PubShowMessage.aspx?x=1" gives
                         // "Pub_PubShowMessage.aspx".
-                        if (axPath.Length == 1)
-                            as_curPageName = axPath[0];
+                        if (aPathParts.Length == 1)
+                            lcPageName = aPathParts[0];
                         else
-                            as_curPageName = axPath[axPath.Length - 2] + "_" + axPath[axPath.Length - 1];
+                            lcPageName = aPathParts[aPathParts.Length - 2] + "_" + aPathParts[aPathParts.Length - 1];
                     }
                 }
 
 
 
-                return as_curPageName;
+                return lcPageName;
 
 
             }
@@ -215,8 +215,7 @@ namespace SysDataLibs
         public static string CvStrByType(ref string pcStr, CovType TypeUse)
         {
             // The text is trimmed in every branch, and the trimmed value is written back through
-            // ref even for the default case. A null pcStr throws here, so the "?? """ below never
-            // applies.
+            // ref even for the default case. A null pcStr throws here.
             pcStr = pcStr.Trim();
             switch (TypeUse)
             {
@@ -272,7 +271,7 @@ namespace SysDataLibs
                     break;
 
             }
-            return pcStr ?? "";
+            return pcStr;
         }
 
 
@@ -392,13 +391,13 @@ namespace SysDataLibs
 
         public static void ErrRedirect(int as_ErrorCode, string as_ReturnType)
         {
-            string as_Ret;
+            string lcReturnType;
             // A null as_ReturnType throws here. A blank one falls back to "C".
             if (as_ReturnType.Trim().Length == 0)
-                as_Ret = "C";
+                lcReturnType = "C";
             else
-                as_Ret = as_ReturnType;
-            WebLibs.PageRedirect(as_ErrorCode, as_Ret);
+                lcReturnType = as_ReturnType;
+            WebLibs.PageRedirect(as_ErrorCode, lcReturnType);
         }
 
         public static void PageRedirect(int ErrorCode, string ReturnType)

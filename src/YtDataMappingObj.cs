@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Concurrent;
-using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using SysBaseLibs;
@@ -53,10 +52,10 @@ namespace SysDataLibs
         }
 
         /// <summary>
-        /// Despite the name, this returns the CheckItemId column, not the method id; an empty
-        /// string means not found or failed.
+        /// Returns the CheckItemId of a check project type; an empty string means not found or
+        /// failed.
         /// </summary>
-        private string GetCheckItemMethodId(string pcCheckProjectId)
+        private string GetCheckItemId(string pcCheckProjectId)
         {
             string lcRtn = "";
             // The cache is a static dictionary shared by every instance and is not cleared by
@@ -73,8 +72,7 @@ namespace SysDataLibs
                     rsQuery rsSub = connSql.OpenQuery("SELECT [CheckItemId],[CheckMethodId] FROM [CheckProjectType] WHERE [CheckProjectTypeID] ='" + pcCheckProjectId.Replace("'", "''") + "'");
                     // Reads the first row returned for the id; no row is expected to yield an
                     // empty string.
-                    string method = rsSub.GetString("CheckItemId");
-                    lcRtn = method;
+                    lcRtn = rsSub.GetString("CheckItemId");
                 }
             }
             catch (Exception ex)
@@ -139,10 +137,10 @@ namespace SysDataLibs
             }
             if (_dtCheckTypeMapping != null)
             {
-                string CheckItemMethodId = this.GetCheckItemMethodId(CheckTypeID);
+                string lcCheckItemId = this.GetCheckItemId(CheckTypeID);
                 // With an empty CheckItemId this filters on CheckItemId='' and returns null unless
                 // such a row exists.
-                DataRow[] rows = _dtCheckTypeMapping.Select("CheckItemId='" + CheckItemMethodId.Trim() + "'");
+                DataRow[] rows = _dtCheckTypeMapping.Select("CheckItemId='" + lcCheckItemId.Trim() + "'");
                 if (rows != null && rows.Length > 0)
                 {
                     checkProjectTypeMapping = new TableClass.CheckProjectTypeMapping_info();

@@ -211,7 +211,7 @@ namespace SysDataLibs.TableClass
                         HtmlTableCell TD;
                         TD = new HtmlTableCell();
                         TD.Attributes.Add("bgcolor", lcColor);
-                        TD.InnerText = ((int)(i + 1)).ToString() ?? "";
+                        TD.InnerText = (i + 1).ToString();
                         TR.Cells.Add(TD);
                         TD = new HtmlTableCell();
                         string lcTitle = HttpUtility.HtmlEncode(loRs.GetString(cTitle));
