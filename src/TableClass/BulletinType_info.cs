@@ -53,13 +53,13 @@ namespace SysDataLibs.TableClass
             if (pcBulletinTypeID.Trim().Length > 0 && poDBConn != null)
             {
                 string lcSQL = "select * from BulletinType where " + "BulletinTypeID='" + pcBulletinTypeID.Replace("'", "''") + "'";
-                rsQuery tpRs = poDBConn.OpenQuery(lcSQL);
+                rsQuery loRs = poDBConn.OpenQuery(lcSQL);
                 // Fills the fields only when exactly one row matches; zero or duplicate rows leave
                 // them empty.
-                if ((tpRs != null) && (tpRs.IsOpened) && tpRs.RecCount == 1)
+                if ((loRs != null) && (loRs.IsOpened) && loRs.RecCount == 1)
                 {
-                    tpRs.MoveFirst();
-                    CreateTableInfo(tpRs.CurrentRow);
+                    loRs.MoveFirst();
+                    CreateTableInfo(loRs.CurrentRow);
                 }
             }
         }
@@ -88,16 +88,16 @@ namespace SysDataLibs.TableClass
         {
             get
             {
-                rsXmlNode tpXRoot = new rsXmlNode("BulletinTypeRecord", "");
+                rsXmlNode loRoot = new rsXmlNode("BulletinTypeRecord", "");
 
                 rsXmlNode fieldNode = null;
                 fieldNode = new rsXmlNode(cBulletinTypeID, BulletinTypeID);
-                tpXRoot.AddChild(fieldNode);
+                loRoot.AddChild(fieldNode);
 
                 fieldNode = new rsXmlNode(cNames, Names);
-                tpXRoot.AddChild(fieldNode);
+                loRoot.AddChild(fieldNode);
 
-                return tpXRoot;
+                return loRoot;
             }
         }
         #endregion

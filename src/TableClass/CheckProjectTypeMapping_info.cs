@@ -78,19 +78,19 @@ namespace SysDataLibs.TableClass {
 		[ScriptIgnore]
 		public rsXmlNode DataXMLNode {
 			get {
-				rsXmlNode xNode = new rsXmlNode("CheckProjectTypeMappingRecord", "");
-				rsXmlNode xNode1 = null;
-				xNode1 = new rsXmlNode(cCheckItemId, CheckItemId);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cCheckProjectTypeMappingID, CheckProjectTypeMappingID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cszCheckItemTypeContent, szCheckItemTypeContent);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cszCheckItemTypeGreatCode, szCheckItemTypeGreatCode);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cszCheckItemTypeLittleCode, szCheckItemTypeLittleCode);
-				xNode.AddChild(xNode1);
-				return xNode;
+				rsXmlNode xRecord = new rsXmlNode("CheckProjectTypeMappingRecord", "");
+				rsXmlNode xNode = null;
+				xNode = new rsXmlNode(cCheckItemId, CheckItemId);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cCheckProjectTypeMappingID, CheckProjectTypeMappingID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cszCheckItemTypeContent, szCheckItemTypeContent);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cszCheckItemTypeGreatCode, szCheckItemTypeGreatCode);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cszCheckItemTypeLittleCode, szCheckItemTypeLittleCode);
+				xRecord.AddChild(xNode);
+				return xRecord;
 			}
 		}
 		/// <summary>

@@ -99,27 +99,27 @@ namespace SysDataLibs.TableClass {
 		[ScriptIgnore]
 		public rsXmlNode DataXMLNode {
 			get {
-				rsXmlNode xNode = new rsXmlNode("CleansingCheckLogRecord", "");
-				rsXmlNode xNode1 = null;
-				xNode1 = new rsXmlNode(cAssessLevelID, AssessLevelID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cExecutor, Executor);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cID, ID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cLogDate, LogDate);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cMarketID, MarketID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cReason, Reason);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cSelfCheckFlag, SelfCheckFlag);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cUpdateTime, UpdateTime);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cUserID, UserID);
-				xNode.AddChild(xNode1);
-				return xNode;
+				rsXmlNode xRecord = new rsXmlNode("CleansingCheckLogRecord", "");
+				rsXmlNode xNode = null;
+				xNode = new rsXmlNode(cAssessLevelID, AssessLevelID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cExecutor, Executor);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cID, ID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cLogDate, LogDate);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cMarketID, MarketID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cReason, Reason);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cSelfCheckFlag, SelfCheckFlag);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cUpdateTime, UpdateTime);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cUserID, UserID);
+				xRecord.AddChild(xNode);
+				return xRecord;
 			}
 		}
 		/// <summary>

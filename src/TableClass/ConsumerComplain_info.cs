@@ -111,31 +111,31 @@ namespace SysDataLibs.TableClass {
 		[ScriptIgnore]
 		public rsXmlNode DataXMLNode {
 			get {
-				rsXmlNode xNode = new rsXmlNode("ConsumerComplainRecord", "");
-				rsXmlNode xNode1 = null;
-				xNode1 = new rsXmlNode(cConsumer, Consumer);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cContent, Content);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cExecutor, Executor);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cID, ID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cLogDate, LogDate);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cMarketID, MarketID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cResult, Result);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cSellerID, SellerID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cStallID, StallID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cUpdateTime, UpdateTime);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cUserID, UserID);
-				xNode.AddChild(xNode1);
-				return xNode;
+				rsXmlNode xRecord = new rsXmlNode("ConsumerComplainRecord", "");
+				rsXmlNode xNode = null;
+				xNode = new rsXmlNode(cConsumer, Consumer);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cContent, Content);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cExecutor, Executor);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cID, ID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cLogDate, LogDate);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cMarketID, MarketID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cResult, Result);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cSellerID, SellerID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cStallID, StallID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cUpdateTime, UpdateTime);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cUserID, UserID);
+				xRecord.AddChild(xNode);
+				return xRecord;
 			}
 		}
 		/// <summary>

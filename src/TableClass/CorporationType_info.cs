@@ -53,15 +53,15 @@ namespace SysDataLibs.TableClass {
 		[ScriptIgnore]
 		public rsXmlNode DataXMLNode {
 			get {
-				rsXmlNode xNode = new rsXmlNode("CorporationTypeRecord", "");
-				rsXmlNode xNode1 = null;
-				xNode1 = new rsXmlNode(cCorporationTypeID, CorporationTypeID);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cIsLock, IsLock);
-				xNode.AddChild(xNode1);
-				xNode1 = new rsXmlNode(cNames, Names);
-				xNode.AddChild(xNode1);
-				return xNode;
+				rsXmlNode xRecord = new rsXmlNode("CorporationTypeRecord", "");
+				rsXmlNode xNode = null;
+				xNode = new rsXmlNode(cCorporationTypeID, CorporationTypeID);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cIsLock, IsLock);
+				xRecord.AddChild(xNode);
+				xNode = new rsXmlNode(cNames, Names);
+				xRecord.AddChild(xNode);
+				return xRecord;
 			}
 		}
 		/// <summary>

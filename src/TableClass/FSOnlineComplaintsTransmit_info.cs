@@ -122,22 +122,22 @@ namespace SysDataLibs.TableClass
            {
               // The record element is FSOnlineComplaintsTransmitRecord, with one child per column,
               // named by the c-constants.
-              rsXmlNode lqNode = new rsXmlNode("FSOnlineComplaintsTransmitRecord", "");
-              rsXmlNode lqNode1 = null;
+              rsXmlNode lqRecord = new rsXmlNode("FSOnlineComplaintsTransmitRecord", "");
+              rsXmlNode lqNode = null;
 
-              lqNode1=new rsXmlNode(cOldDept,this.OldDept);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cOnlineComplaintsID,this.OnlineComplaintsID);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cTransmitDept,this.TransmitDept);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cTransmitID,this.TransmitID);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cTransmitPeople,this.TransmitPeople);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cUpdateTime,this.UpdateTime);
-              lqNode.AddChild(lqNode1);
-              return    lqNode;
+              lqNode=new rsXmlNode(cOldDept,this.OldDept);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cOnlineComplaintsID,this.OnlineComplaintsID);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cTransmitDept,this.TransmitDept);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cTransmitID,this.TransmitID);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cTransmitPeople,this.TransmitPeople);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cUpdateTime,this.UpdateTime);
+              lqRecord.AddChild(lqNode);
+              return    lqRecord;
            }
         }
 

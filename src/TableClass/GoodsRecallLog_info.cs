@@ -204,42 +204,42 @@ namespace SysDataLibs.TableClass
         {
            get
            {
-              rsXmlNode lqNode = new rsXmlNode("GoodsRecallLogRecord", "");
-              rsXmlNode lqNode1 = null;
+              rsXmlNode lqRecord = new rsXmlNode("GoodsRecallLogRecord", "");
+              rsXmlNode lqNode = null;
 
-              lqNode1=new rsXmlNode(cExecutor,this.Executor);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cGoodsName,this.GoodsName);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cID,this.ID);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cMarketID,this.MarketID);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cModelType,this.ModelType);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cProduceBatch,this.ProduceBatch);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cRecallReason,this.RecallReason);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cResult,this.Result);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cSaleCount,this.SaleCount);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cSaleTime,this.SaleTime);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cSellerID,this.SellerID);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cSupplier,this.Supplier);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cTradeMark,this.TradeMark);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cUnitID,this.UnitID);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cUpdateTime,this.UpdateTime);
-              lqNode.AddChild(lqNode1);
-              lqNode1=new rsXmlNode(cUserID,this.UserID);
-              lqNode.AddChild(lqNode1);
-              return    lqNode;
+              lqNode=new rsXmlNode(cExecutor,this.Executor);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cGoodsName,this.GoodsName);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cID,this.ID);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cMarketID,this.MarketID);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cModelType,this.ModelType);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cProduceBatch,this.ProduceBatch);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cRecallReason,this.RecallReason);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cResult,this.Result);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cSaleCount,this.SaleCount);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cSaleTime,this.SaleTime);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cSellerID,this.SellerID);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cSupplier,this.Supplier);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cTradeMark,this.TradeMark);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cUnitID,this.UnitID);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cUpdateTime,this.UpdateTime);
+              lqRecord.AddChild(lqNode);
+              lqNode=new rsXmlNode(cUserID,this.UserID);
+              lqRecord.AddChild(lqNode);
+              return    lqRecord;
            }
         }
 

@@ -122,15 +122,15 @@ namespace SysDataLibs.TableClass
 		
 		public string  UpdateSql()
 		{
-			string lcX_Sp=" ";
-			string lcX="";
+			string lcSetList=" ";
+			string lcWhere="";
 
-			if (lcX_Sp!="")
-			    lcX = " where " + " GroupID='" + SqlStr(_GroupID) + "' and MarketID='" + SqlStr(_MarketID) + "'";
+			if (lcSetList!="")
+			    lcWhere = " where " + " GroupID='" + SqlStr(_GroupID) + "' and MarketID='" + SqlStr(_MarketID) + "'";
 			string lcSql = " update GroupHasMarket " + 
 				" set " +
-		lcX_Sp
-		           +lcX;
+		lcSetList
+		           +lcWhere;
 	        return lcSql;
 		}
 		

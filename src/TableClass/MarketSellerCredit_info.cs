@@ -208,25 +208,25 @@ namespace SysDataLibs.TableClass
 			{
 				// Children are added in a fixed order, one per column, each holding the string
 				// value as stored here.
-				rsXmlNode poXMLNode = new rsXmlNode("MarketSellerCreditRecord", "");
-				rsXmlNode poSubNode = null;
-				poSubNode = new rsXmlNode("CreditID", CreditID);
-				poXMLNode.AddChild(poSubNode);
-				poSubNode = new rsXmlNode("ID", ID);
-				poXMLNode.AddChild(poSubNode);
-				poSubNode = new rsXmlNode("MarketID", MarketID);
-				poXMLNode.AddChild(poSubNode);
-				poSubNode = new rsXmlNode("OperatorID", OperatorID);
-				poXMLNode.AddChild(poSubNode);
-				poSubNode = new rsXmlNode("Remark", Remark);
-				poXMLNode.AddChild(poSubNode);
-				poSubNode = new rsXmlNode("SellerID", SellerID);
-				poXMLNode.AddChild(poSubNode);
-				poSubNode = new rsXmlNode("UpdateTime", UpdateTime);
-				poXMLNode.AddChild(poSubNode);
-				poSubNode = new rsXmlNode("UserID", UserID);
-				poXMLNode.AddChild(poSubNode);
-				return poXMLNode;
+				rsXmlNode loNode = new rsXmlNode("MarketSellerCreditRecord", "");
+				rsXmlNode loChild = null;
+				loChild = new rsXmlNode("CreditID", CreditID);
+				loNode.AddChild(loChild);
+				loChild = new rsXmlNode("ID", ID);
+				loNode.AddChild(loChild);
+				loChild = new rsXmlNode("MarketID", MarketID);
+				loNode.AddChild(loChild);
+				loChild = new rsXmlNode("OperatorID", OperatorID);
+				loNode.AddChild(loChild);
+				loChild = new rsXmlNode("Remark", Remark);
+				loNode.AddChild(loChild);
+				loChild = new rsXmlNode("SellerID", SellerID);
+				loNode.AddChild(loChild);
+				loChild = new rsXmlNode("UpdateTime", UpdateTime);
+				loNode.AddChild(loChild);
+				loChild = new rsXmlNode("UserID", UserID);
+				loNode.AddChild(loChild);
+				return loNode;
 			}
 		}
         /// <summary>

@@ -249,15 +249,15 @@ namespace SysDataLibs.TableClass
                 // Quotes inside the ID are doubled so the value stays one SQL string literal; for
                 // example O'1 becomes 'O''1'.
                 string lcSql = string.Format(SQL, pcID.Replace("'", "''"));
-                rsQuery lrh = poDBConn.OpenQuery(lcSql);
+                rsQuery loQuery = poDBConn.OpenQuery(lcSql);
                 // Zero rows and duplicate rows are both treated as not found, so callers cannot
                 // tell them apart from an empty ID.
-                if (lrh != null && lrh.IsOpened && lrh.RecCount == 1)
+                if (loQuery != null && loQuery.IsOpened && loQuery.RecCount == 1)
                 {
                     // The cursor is moved to the first row before CurrentRow is read, so the
                     // single matching row is the one copied.
-                    lrh.MoveFirst();
-                    CreateTableInfo(lrh.CurrentRow);
+                    loQuery.MoveFirst();
+                    CreateTableInfo(loQuery.CurrentRow);
                 }
             }
         }

@@ -452,66 +452,66 @@ namespace SysDataLibs.TableClass
 			{
 				// The children are added in the same order as the constants, so anything that
 				// reads the XML by position depends on that order.
-				rsXmlNode xn=new rsXmlNode("viewGoodsRecallRecord","");
-				rsXmlNode xnf=null;
-				xnf=new rsXmlNode(cExecutor,Executor);
-				xn.AddChild(xnf);
+				rsXmlNode xRecord=new rsXmlNode("viewGoodsRecallRecord","");
+				rsXmlNode xNode=null;
+				xNode=new rsXmlNode(cExecutor,Executor);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cGoodsName,GoodsName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cGoodsName,GoodsName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cMarketID,MarketID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cMarketID,MarketID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cModelType,ModelType);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cModelType,ModelType);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cNames,Names);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cNames,Names);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cProduceBatch,ProduceBatch);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cProduceBatch,ProduceBatch);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cRecallReason,RecallReason);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cRecallReason,RecallReason);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cResult,Result);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cResult,Result);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSaleCount,SaleCount);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSaleCount,SaleCount);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSaleTime,SaleTime);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSaleTime,SaleTime);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSellerID,SellerID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSellerID,SellerID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSellerName,SellerName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSellerName,SellerName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cStallID,StallID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cStallID,StallID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cStallName,StallName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cStallName,StallName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSupplier,Supplier);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSupplier,Supplier);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cTradeMark,TradeMark);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cTradeMark,TradeMark);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUnitID,UnitID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUnitID,UnitID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUpdateTime,UpdateTime);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUpdateTime,UpdateTime);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUserID,UserID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUserID,UserID);
+				xRecord.AddChild(xNode);
 
-				return xn;
+				return xRecord;
 			}
 		}
 		

@@ -241,51 +241,51 @@ namespace SysDataLibs.TableClass
 			{
 				// The element names are the column constants, so XML consumers break if a constant
 				// is renamed.
-				rsXmlNode xn=new rsXmlNode("ViewMajorGoodsRecord","");
-				rsXmlNode xnf=null;
-				xnf=new rsXmlNode(cMajorGoodsTypeID,MajorGoodsTypeID);
-				xn.AddChild(xnf);
+				rsXmlNode xRecord=new rsXmlNode("ViewMajorGoodsRecord","");
+				rsXmlNode xNode=null;
+				xNode=new rsXmlNode(cMajorGoodsTypeID,MajorGoodsTypeID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cMarketID,MarketID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cMarketID,MarketID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cMarketName,MarketName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cMarketName,MarketName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cQuarantineUnit,QuarantineUnit);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cQuarantineUnit,QuarantineUnit);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSellerID,SellerID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSellerID,SellerID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSellerName,SellerName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSellerName,SellerName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cStallName,StallName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cStallName,StallName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cStockTime,StockTime);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cStockTime,StockTime);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSupplierID,SupplierID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSupplierID,SupplierID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSupplierName,SupplierName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSupplierName,SupplierName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cTotalCount,TotalCount);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cTotalCount,TotalCount);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUnitID,UnitID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUnitID,UnitID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUpdateTime,UpdateTime);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUpdateTime,UpdateTime);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUserID,UserID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUserID,UserID);
+				xRecord.AddChild(xNode);
 
-				return xn;
+				return xRecord;
 			}
 		}
 		

@@ -206,45 +206,45 @@ namespace SysDataLibs.TableClass
 		{
 			get
 			{
-				rsXmlNode xn=new rsXmlNode("ViewMajorGoodsLogRecord","");
-				rsXmlNode xnf=null;
-				xnf=new rsXmlNode(cID,ID);
-				xn.AddChild(xnf);
+				rsXmlNode xRecord=new rsXmlNode("ViewMajorGoodsLogRecord","");
+				rsXmlNode xNode=null;
+				xNode=new rsXmlNode(cID,ID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cMajorGoodsTypeID,MajorGoodsTypeID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cMajorGoodsTypeID,MajorGoodsTypeID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cMarketID,MarketID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cMarketID,MarketID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cQuarantineUnit,QuarantineUnit);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cQuarantineUnit,QuarantineUnit);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSellerID,SellerID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSellerID,SellerID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cStallName,StallName);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cStallName,StallName);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cStockTime,StockTime);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cStockTime,StockTime);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cSupplierID,SupplierID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cSupplierID,SupplierID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cTotalCount,TotalCount);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cTotalCount,TotalCount);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUnitID,UnitID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUnitID,UnitID);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUpdateTime,UpdateTime);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUpdateTime,UpdateTime);
+				xRecord.AddChild(xNode);
 
-				xnf=new rsXmlNode(cUserID,UserID);
-				xn.AddChild(xnf);
+				xNode=new rsXmlNode(cUserID,UserID);
+				xRecord.AddChild(xNode);
 
-				return xn;
+				return xRecord;
 			}
 		}
 		

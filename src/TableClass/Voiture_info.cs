@@ -59,12 +59,12 @@ namespace SysDataLibs.TableClass
 			{
 				// The id is compared as a quoted literal here, but written unquoted through SqlNum
 				// in UpdateSql and DeleteSql.
-				string cQuerySql = "select * from Voiture where VoitureID='" + SqlDeal(pcVoitureID) + "'";
-				rsQuery poQuery = poDBConn.OpenQuery(cQuerySql);
-				if (poQuery != null && poQuery.IsOpened && poQuery.RecCount == 1)
+				string lcSql = "select * from Voiture where VoitureID='" + SqlText(pcVoitureID) + "'";
+				rsQuery loQuery = poDBConn.OpenQuery(lcSql);
+				if (loQuery != null && loQuery.IsOpened && loQuery.RecCount == 1)
 				{
-					poQuery.MoveFirst();
-					this.CreateTableInfo(poQuery.CurrentRow);
+					loQuery.MoveFirst();
+					this.CreateTableInfo(loQuery.CurrentRow);
 				}
 			}
 		}
@@ -134,32 +134,32 @@ namespace SysDataLibs.TableClass
 		{
 			get
 			{
-				rsXmlNode poNode = new rsXmlNode("VoitureRecord", "");
-				rsXmlNode poValue = null;
+				rsXmlNode loNode = new rsXmlNode("VoitureRecord", "");
+				rsXmlNode loChild = null;
 
-				poValue = new rsXmlNode(cFarmID, FarmID);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cFarmID, FarmID);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cIsLock, IsLock);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cIsLock, IsLock);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cNames, Names);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cNames, Names);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cNumberPlate, NumberPlate);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cNumberPlate, NumberPlate);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cVoitureID, VoitureID);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cVoitureID, VoitureID);
+				loNode.AddChild(loChild);
 
-				return poNode;
+				return loNode;
 			}
 		}
 
 		/// <summary>
 		/// Doubles single quotes so the value stays inside its '...' literal. Null becomes ''.
 		/// </summary>
-		private static string SqlDeal(string pcValue)
+		private static string SqlText(string pcValue)
 		{
 			return pcValue == null ? "" : pcValue.Replace("'", "''");
 		}
@@ -187,10 +187,10 @@ namespace SysDataLibs.TableClass
 			return (" insert into Voiture " +
 				 " (FarmID,IsLock,Names,NumberPlate) " +
 				 " values (" +
-				"'" + SqlDeal(_FarmID) + "'," +
+				"'" + SqlText(_FarmID) + "'," +
 				SqlNum(_IsLock) + "," +
-				"'" + SqlDeal(_Names) + "'," +
-				"'" + SqlDeal(_NumberPlate) + "') "
+				"'" + SqlText(_Names) + "'," +
+				"'" + SqlText(_NumberPlate) + "') "
 				);
 
 		}
@@ -202,10 +202,10 @@ namespace SysDataLibs.TableClass
 		public string UpdateSql()
 		{
 			return (" update Voiture " +
-					" set FarmID='" + SqlDeal(_FarmID) + "'," +
+					" set FarmID='" + SqlText(_FarmID) + "'," +
 					"IsLock=" + SqlNum(_IsLock) + "," +
-					"Names='" + SqlDeal(_Names) + "'," +
-					"NumberPlate='" + SqlDeal(_NumberPlate) + "' " +
+					"Names='" + SqlText(_Names) + "'," +
+					"NumberPlate='" + SqlText(_NumberPlate) + "' " +
 					" where  VoitureID=" + SqlNum(_VoitureID)
 					);
 		}

@@ -229,46 +229,46 @@ namespace SysDataLibs.TableClass
 			{
 				// Child elements are named by the column constants and appear in the same order as
 				// the column list. Readers can match them by name.
-				rsXmlNode poNode = new rsXmlNode("viewWeightCheckLogRecord", "");
-				rsXmlNode poValue = null;
+				rsXmlNode loNode = new rsXmlNode("viewWeightCheckLogRecord", "");
+				rsXmlNode loChild = null;
 
-				poValue = new rsXmlNode(cAccurateCount, AccurateCount);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cAccurateCount, AccurateCount);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cExecutor, Executor);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cExecutor, Executor);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cFoodName, FoodName);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cFoodName, FoodName);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cID, ID);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cID, ID);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cLogDate, LogDate);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cLogDate, LogDate);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cMarketID, MarketID);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cMarketID, MarketID);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cResult, Result);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cResult, Result);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cSellerID, SellerID);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cSellerID, SellerID);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cStallName, StallName);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cStallName, StallName);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cTotalCount, TotalCount);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cTotalCount, TotalCount);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cUpdateTime, UpdateTime);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cUpdateTime, UpdateTime);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cUserID, UserID);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cUserID, UserID);
+				loNode.AddChild(loChild);
 
-				return poNode;
+				return loNode;
 			}
 		}
 
@@ -276,7 +276,7 @@ namespace SysDataLibs.TableClass
 		/// Doubles single quotes so the value stays inside its '...' literal, e.g. O'Neil becomes
 		/// O''Neil. A null value becomes an empty literal ''.
 		/// </summary>
-		private static string SqlDeal(string pcValue)
+		private static string SqlText(string pcValue)
 		{
 			return pcValue == null ? "" : pcValue.Replace("'", "''");
 		}
@@ -298,7 +298,7 @@ namespace SysDataLibs.TableClass
 
 		/// <summary>
 		/// Column order here must match the values order below. Numeric columns go through SqlNum
-		/// without quotes, and text and date columns go through SqlDeal inside quotes. ID is
+		/// without quotes, and text and date columns go through SqlText inside quotes. ID is
 		/// written explicitly.
 		/// </summary>
 		public string InsertSql()
@@ -307,17 +307,17 @@ namespace SysDataLibs.TableClass
 				 " (AccurateCount,Executor,FoodName,ID,LogDate,MarketID,Result,SellerID,StallName,TotalCount,UpdateTime,UserID) " +
 				 " values (" +
 				SqlNum(_AccurateCount) + "," +
-				"'" + SqlDeal(_Executor) + "'," +
-				"'" + SqlDeal(_FoodName) + "'," +
+				"'" + SqlText(_Executor) + "'," +
+				"'" + SqlText(_FoodName) + "'," +
 				SqlNum(_ID) + "," +
-				"'" + SqlDeal(_LogDate) + "'," +
-				"'" + SqlDeal(_MarketID) + "'," +
-				"'" + SqlDeal(_Result) + "'," +
+				"'" + SqlText(_LogDate) + "'," +
+				"'" + SqlText(_MarketID) + "'," +
+				"'" + SqlText(_Result) + "'," +
 				SqlNum(_SellerID) + "," +
-				"'" + SqlDeal(_StallName) + "'," +
+				"'" + SqlText(_StallName) + "'," +
 				SqlNum(_TotalCount) + "," +
-				"'" + SqlDeal(_UpdateTime) + "'," +
-				"'" + SqlDeal(_UserID) + "') "
+				"'" + SqlText(_UpdateTime) + "'," +
+				"'" + SqlText(_UserID) + "') "
 				);
 
 		}
@@ -330,17 +330,17 @@ namespace SysDataLibs.TableClass
 		{
 			return (" update viewWeightCheckLog " +
 					" set AccurateCount=" + SqlNum(_AccurateCount) + "," +
-					"Executor='" + SqlDeal(_Executor) + "'," +
-					"FoodName='" + SqlDeal(_FoodName) + "'," +
+					"Executor='" + SqlText(_Executor) + "'," +
+					"FoodName='" + SqlText(_FoodName) + "'," +
 					"ID=" + SqlNum(_ID) + "," +
-					"LogDate='" + SqlDeal(_LogDate) + "'," +
-					"MarketID='" + SqlDeal(_MarketID) + "'," +
-					"Result='" + SqlDeal(_Result) + "'," +
+					"LogDate='" + SqlText(_LogDate) + "'," +
+					"MarketID='" + SqlText(_MarketID) + "'," +
+					"Result='" + SqlText(_Result) + "'," +
 					"SellerID=" + SqlNum(_SellerID) + "," +
-					"StallName='" + SqlDeal(_StallName) + "'," +
+					"StallName='" + SqlText(_StallName) + "'," +
 					"TotalCount=" + SqlNum(_TotalCount) + "," +
-					"UpdateTime='" + SqlDeal(_UpdateTime) + "'," +
-					"UserID='" + SqlDeal(_UserID) + "' " +
+					"UpdateTime='" + SqlText(_UpdateTime) + "'," +
+					"UserID='" + SqlText(_UserID) + "' " +
 					" where  "
 					);
 		}

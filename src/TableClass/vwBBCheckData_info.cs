@@ -105,29 +105,29 @@ namespace SysDataLibs.TableClass
 		{
 			get
 			{
-				rsXmlNode poNode = new rsXmlNode("vwBBCheckDataRecord", "");
-				rsXmlNode poValue = null;
+				rsXmlNode loNode = new rsXmlNode("vwBBCheckDataRecord", "");
+				rsXmlNode loChild = null;
 
-				poValue = new rsXmlNode(cCheckBatch, CheckBatch);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cCheckBatch, CheckBatch);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cChkDate, ChkDate);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cChkDate, ChkDate);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cProductName, ProductName);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cProductName, ProductName);
+				loNode.AddChild(loChild);
 
-				poValue = new rsXmlNode(cQualifiedBatch, QualifiedBatch);
-				poNode.AddChild(poValue);
+				loChild = new rsXmlNode(cQualifiedBatch, QualifiedBatch);
+				loNode.AddChild(loChild);
 
-				return poNode;
+				return loNode;
 			}
 		}
 
 		/// <summary>
 		/// Doubles single quotes, e.g. a'b becomes a''b. Null becomes ''.
 		/// </summary>
-		private static string SqlDeal(string pcValue)
+		private static string SqlText(string pcValue)
 		{
 			return pcValue == null ? "" : pcValue.Replace("'", "''");
 		}
@@ -155,8 +155,8 @@ namespace SysDataLibs.TableClass
 				 " (CheckBatch,ChkDate,ProductName,QualifiedBatch) " +
 				 " values (" +
 				SqlNum(_CheckBatch) + "," +
-				"'" + SqlDeal(_ChkDate) + "'," +
-				"'" + SqlDeal(_ProductName) + "'," +
+				"'" + SqlText(_ChkDate) + "'," +
+				"'" + SqlText(_ProductName) + "'," +
 				SqlNum(_QualifiedBatch) + ") "
 				);
 
@@ -166,8 +166,8 @@ namespace SysDataLibs.TableClass
 		{
 			return (" update vwBBCheckData " +
 					" set CheckBatch=" + SqlNum(_CheckBatch) + "," +
-					"ChkDate='" + SqlDeal(_ChkDate) + "'," +
-					"ProductName='" + SqlDeal(_ProductName) + "'," +
+					"ChkDate='" + SqlText(_ChkDate) + "'," +
+					"ProductName='" + SqlText(_ProductName) + "'," +
 					"QualifiedBatch=" + SqlNum(_QualifiedBatch) + " " +
 					" where  "
 					);
