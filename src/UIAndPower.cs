@@ -122,9 +122,9 @@ namespace SysDataLibs
 
         public bool ContainFunctionID(string pcFunctionID) {
             bool lbFinded = false;
-            foreach (UIAndPower ldRow in this) {
+            foreach (UIAndPower loUIAndPower in this) {
                 // Exact comparison, without the UAndT normalization that page names get.
-                if (ldRow.FunctoinId == pcFunctionID) {
+                if (loUIAndPower.FunctoinId == pcFunctionID) {
                     lbFinded = true;
                     break;
                 }
@@ -146,10 +146,10 @@ namespace SysDataLibs
         public string UserFunctionIdList {
             get {
                 string lcList = "";
-                foreach (UIAndPower ldRow in this) {
+                foreach (UIAndPower loUIAndPower in this) {
                     // Produces quoted ids joined by commas, e.g. 'A','B'; an empty list gives an
                     // empty string.
-                    lcList += (lcList == "" ? "" : ",") + "'" + ldRow.FunctoinId.Trim() + "'";
+                    lcList += (lcList == "" ? "" : ",") + "'" + loUIAndPower.FunctoinId.Trim() + "'";
                 }
                 return lcList;
             }

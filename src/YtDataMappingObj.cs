@@ -13,7 +13,7 @@ namespace SysDataLibs
     /// </summary>
     public class YtDataMappingObj
     {
-        private DataTable _dtSpeicalMapping = null;
+        private DataTable _dtSpecialMapping = null;
         private DataTable _dtCheckTypeMapping = null;
 
 
@@ -35,7 +35,7 @@ namespace SysDataLibs
             {
                 if (connSql.Open())
                 {
-                    _dtSpeicalMapping = connSql.OpenDataTable(lcSqlSpecials);
+                    _dtSpecialMapping = connSql.OpenDataTable(lcSqlSpecials);
                     _dtCheckTypeMapping = connSql.OpenDataTable(lcSqlCheckType);
                 }
             }
@@ -94,7 +94,7 @@ namespace SysDataLibs
 
         public void Refresh()
         {
-            _dtSpeicalMapping = null;
+            _dtSpecialMapping = null;
             _dtCheckTypeMapping = null;
             this.CreateDataMapping();
         }
@@ -106,14 +106,14 @@ namespace SysDataLibs
         public string GetSpecialsMappingCode(string pcSpecalName, string pcLittleKindId, string pcMappingType)
         {
             string lcRtn = "";
-            if (_dtSpeicalMapping == null)
+            if (_dtSpecialMapping == null)
             {
                 CreateDataMapping();
             }
-            if (_dtSpeicalMapping != null)
+            if (_dtSpecialMapping != null)
             {
                 // Only the name is trimmed; the little kind id must match exactly as stored.
-                DataRow[] rows = _dtSpeicalMapping.Select("Name='" + pcSpecalName.Trim().Replace("'", "''") + "' and LittleKindID='" + pcLittleKindId.Replace("'", "''") + "'");
+                DataRow[] rows = _dtSpecialMapping.Select("Name='" + pcSpecalName.Trim().Replace("'", "''") + "' and LittleKindID='" + pcLittleKindId.Replace("'", "''") + "'");
                 // A missing pcMappingType column throws rather than returning empty.
                 if (rows != null && rows.Length > 0 && rows[0][pcMappingType] != null)
                 {

@@ -298,7 +298,7 @@ namespace SysDataLibs
             if (_ColumnList == null) _ColumnList = new List<rsDDColumn>();
             // Null columns are ignored, and so are columns whose id matches an existing one under
             // the same UAndT comparison.
-            if (poColumn != null && !IsEixst(poColumn)) _ColumnList.Add(poColumn);
+            if (poColumn != null && !IsExist(poColumn)) _ColumnList.Add(poColumn);
         }
         /// <summary>
         /// 返回 主键
@@ -321,8 +321,8 @@ namespace SysDataLibs
         public bool IsAutoGen {
             get {
                 bool lbAuto = false;
-                foreach (rsDDColumn poColumn in ColumnList) {
-                    if (poColumn.IsAuto) {
+                foreach (rsDDColumn loCol in ColumnList) {
+                    if (loCol.IsAuto) {
                         lbAuto = true;
                         break;
                     }
@@ -331,17 +331,17 @@ namespace SysDataLibs
             }
         }
 
-        private bool IsEixst(rsDDColumn poColumn) {
-            bool lbEixst = false;
+        private bool IsExist(rsDDColumn poColumn) {
+            bool lbExist = false;
             if (_ColumnList != null && poColumn != null) {
-                foreach (rsDDColumn poDDColumn in _ColumnList) {
-                    if (UtilStr.UAndT(poDDColumn.ColumnId) == UtilStr.UAndT(poColumn.ColumnId)) {
-                        lbEixst = true;
+                foreach (rsDDColumn loDDColumn in _ColumnList) {
+                    if (UtilStr.UAndT(loDDColumn.ColumnId) == UtilStr.UAndT(poColumn.ColumnId)) {
+                        lbExist = true;
                         break;
                     }
                 }
             }
-            return lbEixst;
+            return lbExist;
         }
         public string InsertSql {
             get {
@@ -369,14 +369,14 @@ namespace SysDataLibs
             string lcValueStr = "";
             string lcSetValueStr = "";
             string lcSetCondi = "";
-            foreach (rsDDColumn poDDColumn in ColumnList) {
-                if (!poDDColumn.IsPrimaryKey)
-                    lcSetValueStr += (lcSetValueStr == "" ? "" : ",") + poDDColumn.ColumnId + "=@" + poDDColumn.ColumnId;
+            foreach (rsDDColumn loDDColumn in ColumnList) {
+                if (!loDDColumn.IsPrimaryKey)
+                    lcSetValueStr += (lcSetValueStr == "" ? "" : ",") + loDDColumn.ColumnId + "=@" + loDDColumn.ColumnId;
                 else
-                    lcSetCondi += (lcSetCondi == "" ? "" : " AND ") + poDDColumn.ColumnId + "=@OOLLDD" + poDDColumn.ColumnId;
-                if (!poDDColumn.IsAuto) {
-                    lcColumnIdStr += (lcColumnIdStr == "" ? "" : ",") + poDDColumn.ColumnId;
-                    lcValueStr += (lcValueStr == "" ? "" : ",") + "@" + poDDColumn.ColumnId;
+                    lcSetCondi += (lcSetCondi == "" ? "" : " AND ") + loDDColumn.ColumnId + "=@OOLLDD" + loDDColumn.ColumnId;
+                if (!loDDColumn.IsAuto) {
+                    lcColumnIdStr += (lcColumnIdStr == "" ? "" : ",") + loDDColumn.ColumnId;
+                    lcValueStr += (lcValueStr == "" ? "" : ",") + "@" + loDDColumn.ColumnId;
                 }
             }
             _InsertSql = "INSERT INTO " + _TableName + " (" + lcColumnIdStr + ") VALUES (" + lcValueStr + ")";
